@@ -19,7 +19,7 @@ namespace onfcapt
 		/// <summary>
 		/// Clipboard access from Windows Forms requires a single-threaded apartment thread.
 		/// </summary>
-		[STAThread()]
+		[STAThread]
 		static void Main()
 		{
 			try
@@ -43,7 +43,7 @@ namespace onfcapt
 			{
 				IDataObject oDataObject = Clipboard.GetDataObject();
 				// A null data object skips capture silently, with no message.
-				if ((oDataObject != null))
+				if (oDataObject != null)
 				{
 					DataObjectConverter oConverter = new DataObjectConverter();
 					EntitySaveHandler[] oSaveHandlers = oConverter.Convert(oDataObject);
